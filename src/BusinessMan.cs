@@ -36,8 +36,8 @@ namespace Torvoza.Eip.Agent.Controls
         /// <returns></returns>
         public ResultDataSet FindByPageIndex(DataSet queryCondition, int pageIndex, int pageSize)
         {
-            // Names pageIndex and pageSize are sent as written; the shown code applies no range
-            // check to either.
+            // Names pageIndex and pageSize are sent as written; no range check is applied to
+            // either.
             var parameters = new { queryCondition, pageIndex, pageSize };
 
             return Service.GetResultDataSet("Torvoza.Eip.BLL.Controls.BusinessMan.FindByPageIndex", parameters);

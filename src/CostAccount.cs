@@ -36,8 +36,7 @@ namespace Torvoza.Eip.Agent.Controls
         /// <returns></returns>
         public ResultDataSet FindByPageIndex(DataSet queryCondition, int pageIndex, int pageSize)
         {
-            // Names pageIndex and pageSize go across as written and have no range check in the
-            // shown code.
+            // Names pageIndex and pageSize go across as written and have no range check here.
             var parameters = new { queryCondition, pageIndex, pageSize };
 
             return Service.GetResultDataSet("Torvoza.Eip.BLL.Controls.CostAccount.FindByPageIndex", parameters);

@@ -36,8 +36,8 @@ namespace Torvoza.Eip.Agent.Controls
         /// <returns></returns>
         public ResultDataSet FindByPageIndex(DataSet queryCondition, int pageIndex, int pageSize)
         {
-            // Names pageIndex and pageSize must match the remote method; the shown code sends them
-            // without range checks.
+            // Names pageIndex and pageSize must match the remote method; they are sent without
+            // range checks.
             var parameters = new { queryCondition, pageIndex, pageSize };
 
             return Service.GetResultDataSet("Torvoza.Eip.BLL.Controls.Customer.FindByPageIndex", parameters);

@@ -36,8 +36,8 @@ namespace Torvoza.Eip.Agent.Controls
         /// <returns></returns>
         public ResultDataSet FindByPageIndex(DataSet queryCondition, int pageIndex, int pageSize)
         {
-            // Names pageIndex and pageSize must match the remote method; the shown code does not
-            // range-check them.
+            // Names pageIndex and pageSize must match the remote method; they are not
+            // range-checked here.
             var parameters = new { queryCondition, pageIndex, pageSize };
 
             return Service.GetResultDataSet("Torvoza.Eip.BLL.Controls.CustomerVip.FindByPageIndex", parameters);

@@ -36,7 +36,7 @@ namespace Torvoza.Eip.Agent.Controls
         {
             var parameters = new { queryCondition, pageIndex, pageSize };
 
-            // Paging arguments are passed by name, without any range check in the shown code.
+            // Paging arguments are passed by name, without any range check.
             return Service.GetResultDataSet("Torvoza.Eip.BLL.Controls.Goods.FindByPageIndex", parameters);
         }
         /// <summary>

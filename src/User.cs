@@ -36,8 +36,8 @@ namespace Torvoza.Eip.Agent.Controls
         /// <returns></returns>
         public ResultDataSet FindByPageIndex(DataSet queryCondition, int pageIndex, int pageSize)
         {
-            // Argument names must match the remote method; the shown code does not check pageIndex
-            // or pageSize before sending them.
+            // Argument names must match the remote method; pageIndex and pageSize are not
+            // checked before sending them.
             var parameters = new { queryCondition, pageIndex, pageSize };
 
             return Service.GetResultDataSet("Torvoza.Eip.BLL.Controls.User.FindByPageIndex", parameters);
@@ -74,7 +74,7 @@ namespace Torvoza.Eip.Agent.Controls
         /// <returns></returns>
         public ResultDataSet CheckUpdateImportData(string userNo, DataSet data)
         {
-            // Import rows go to the remote method for validation only; the shown code itself never
+            // Import rows go to the remote method for validation only; this proxy itself never
             // writes them.
             var parameters = new { userNo, data };
 
